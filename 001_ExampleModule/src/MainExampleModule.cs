@@ -99,7 +99,8 @@ namespace ExampleModule
 
         public void RegisterTypes(IContainerRegistry containerRegistry)
         {
-
+            containerRegistry.RegisterForNavigation<ViewA>(typeof(ViewA).FullName);
+            containerRegistry.RegisterForNavigation<ViewBViewModel>(typeof(ViewBViewModel).FullName);
         }
         #endregion
     }
