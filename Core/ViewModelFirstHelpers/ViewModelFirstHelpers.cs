@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -19,15 +20,14 @@ namespace Core.ViewModelFirstHelpers
             Assembly assembly = owner.GetType().Assembly;
             string assemblyName = assembly.GetName().Name;
             string prefix = directory.ToLowerInvariant() + "/";
+            HashSet<string> typeNames = new HashSet<string>(assembly.GetTypes().Select(t => t.Name), StringComparer.OrdinalIgnoreCase);
             using (Stream stream = assembly.GetManifestResourceStream(assemblyName + ".g.resources"))
             using (ResourceReader reader = new ResourceReader(stream))
             {
                 foreach (DictionaryEntry entry in reader)
                 {
                     string key = (string)entry.Key;
-                    string name = Path.GetFileNameWithoutExtension(key);
-                    if (!key.StartsWith(prefix) || !key.EndsWith(".baml")
-                        || assembly.GetTypes().Any(t => string.Equals(t.Name, name, StringComparison.OrdinalIgnoreCase)))
+                    if (!key.StartsWith(prefix) || !key.EndsWith(".baml") || typeNames.Contains(Path.GetFileNameWithoutExtension(key)))
                     {
                         continue;
                     }
