@@ -18,7 +18,7 @@ namespace WPF_Prism_View_vs_ViewModelFirst.Views
 
             // The result is discarded; a malformed expression would throw here and stop the window
             // from being created.
-            double calculateValue= Convert.ToDouble(ScriptMathCalculator.Calculate("45*(1,2/8)"));
+            Convert.ToDouble(ScriptMathCalculator.Calculate("45*(1,2/8)"));
         }
     }
 }
