@@ -61,7 +61,7 @@ namespace ExampleModule
             NavigationParameters parameters = new NavigationParameters();
             // The count is taken before navigating, so it excludes the view about to be added; an
             // unknown region name makes this indexer throw before any navigation.
-            parameters.Add("count", RegionManager.Regions[(message.Region)].Views.Count());
+            parameters.Add("count", RegionManager.Regions[message.Region].Views.Count());
             // get the view type full name as uri (view first style)
             Uri targetViewUri = new Uri(typeof(ViewA).FullName, UriKind.RelativeOrAbsolute);
             // request the navigation
@@ -78,7 +78,7 @@ namespace ExampleModule
             NavigationParameters parameters = new NavigationParameters();
             // Same count rule as for ViewA: views already in the region, read before the request,
             // so a first open passes 0.
-            parameters.Add("count", RegionManager.Regions[(message.Region)].Views.Count());
+            parameters.Add("count", RegionManager.Regions[message.Region].Views.Count());
 
             // get the view model type full name as uri (view model first style)
             Uri targetViewUri = new Uri(typeof(ViewBViewModel).FullName, UriKind.RelativeOrAbsolute);
